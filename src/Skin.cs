@@ -4,7 +4,7 @@ using System.Drawing;
 using ICSharpCode.SharpZipLib.Zip;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using System.IO;
 
 namespace SkinCreator

@@ -379,14 +379,17 @@ namespace SkinCreator
         /// <param name="c">Container we're copying from</param>
         public void Copy(Container c)
         {
-            // Copies only the two styles and the help, icon and visibility flags. Name, ID and the
-            // rule, syndicate and print flags stay as they were. A null container throws
-            // NullReferenceException.
+            // Copies the two styles and every flag. Name and ID stay as they were. A null
+            // container throws NullReferenceException.
             this.BodyStyle.CopyFrom(c.BodyStyle);
             this.TitleStyle.CopyFrom(c.TitleStyle);
             this.ShowHelp = c.ShowHelp;
             this.ShowIcon = c.ShowIcon;
             this.ShowVisibility = c.ShowVisibility;
+            this.ShowHorizonalRuleTop = c.ShowHorizonalRuleTop;
+            this.ShowHorizonalRuleBottom = c.ShowHorizonalRuleBottom;
+            this.ShowSyndicate = c.ShowSyndicate;
+            this.ShowPrint = c.ShowPrint;
         }
 
         public string ToAscx()
@@ -471,8 +474,9 @@ namespace SkinCreator
             // Box" this gives ".Blue_Box_TitleStyle" and the image "Blue_Box_TitleStyle.jpg".
             string selector = "." + this.Name.Replace(' ', '_') + "_";
             string fileName = this.Name.Replace(' ', '_') + "_";
-            // The body style is written under the "PageStyle" selector and image name.
-            sb.Append(this.BodyStyle.ToCss(path, fileName + "PageStyle.jpg", selector + "PageStyle", true, ""));
+            // The body style is written under the "BodyStyle" selector and image name, the class
+            // that ToAscx gives the body.
+            sb.Append(this.BodyStyle.ToCss(path, fileName + "BodyStyle.jpg", selector + "BodyStyle", true, ""));
             sb.Append(this.TitleStyle.ToCss(path, fileName + "TitleStyle.jpg", selector + "TitleStyle", true, ""));
             return sb.ToString();
         }

@@ -156,6 +156,7 @@ namespace SkinCreator
             this.formatAllStylesToolStripMenuItem.Name = "formatAllStylesToolStripMenuItem";
             this.formatAllStylesToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             this.formatAllStylesToolStripMenuItem.Text = "Format All Styles...";
+            this.formatAllStylesToolStripMenuItem.Click += new System.EventHandler(this.powerEditorToolStripMenuItem_Click);
             // 
             // toolStripContainer1
             // 
@@ -384,12 +385,14 @@ namespace SkinCreator
             this.skinToolStripMenuItem.Name = "skinToolStripMenuItem";
             this.skinToolStripMenuItem.Size = new System.Drawing.Size(126, 22);
             this.skinToolStripMenuItem.Text = "Skin";
+            this.skinToolStripMenuItem.Click += new System.EventHandler(this.newSkinToolStripMenuItem_Click);
             // 
             // containerToolStripMenuItem
             // 
             this.containerToolStripMenuItem.Name = "containerToolStripMenuItem";
             this.containerToolStripMenuItem.Size = new System.Drawing.Size(126, 22);
             this.containerToolStripMenuItem.Text = "Container";
+            this.containerToolStripMenuItem.Click += new System.EventHandler(this.newContainerToolStripMenuItem_Click);
             // 
             // openToolStripMenuItem
             // 

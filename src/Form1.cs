@@ -69,6 +69,7 @@ namespace SkinCreator
             treeView1.Nodes[0].Nodes[0].Expand();
 
             Container con = new Container();
+            con.Name = "Container 1";
             tndSkin = new System.Windows.Forms.TreeNode("Container 1");
             tndSkin.Tag = con;
             tndSkin.ContextMenuStrip = menuContainer;
@@ -98,7 +99,7 @@ namespace SkinCreator
                     sDisplay = sFile.Substring(System.Windows.Forms.Application.StartupPath.Length + 1);
                 else if (sFile.Length > 20)
                 {
-                    string[] szName = sFile.Split('\\');
+                    string[] szName = sFile.Split(Path.DirectorySeparatorChar);
                     sDisplay = sFile.Substring(0, 10) + "..." + szName[szName.GetUpperBound(0)];
                 }
                 System.Windows.Forms.ToolStripMenuItem item = new System.Windows.Forms.ToolStripMenuItem(sDisplay);
@@ -160,28 +161,8 @@ namespace SkinCreator
                 StringBuilder sb = new StringBuilder();
                 sb.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?>\n");
                 sb.Append("<SkinCreator>\n");
-                sb.Append("\t<Package>\n");
                 Package pkg = (Package)treeView1.Nodes[0].Tag;
-                // Values are concatenated without XML escaping. A name or path containing markup
-                // characters produces a file that cannot be read back.
-                sb.Append("\t\t<Name>" + pkg.Name.ToString() + "</Name>\n");
-                sb.Append("\t\t<CreateASCX>" + pkg.CreateASCX.ToString() + "</CreateASCX>\n");
-                sb.Append("\t\t<CreateHTML>" + pkg.CreateHTML.ToString() + "</CreateHTML>\n");
-                sb.Append("\t\t<CreateThumbnails>" + pkg.CreateThumbnails.ToString() + "</CreateThumbnails>\n");
-                sb.Append("\t\t<SavePath>" + pkg.SavePath + "</SavePath>\n");
-                // These element names become DataSet table names on load and must stay the same as
-                // the names in LoadSkins.
-                sb.Append(pkg.Normal.ToXML("Normal"));
-                sb.Append(pkg.NormalBold.ToXML("NormalBold"));
-                sb.Append(pkg.NormalRed.ToXML("NormalRed"));
-                sb.Append(pkg.NormalTextBox.ToXML("NormalTextBox"));
-                sb.Append(pkg.NormalDisabled.ToXML("NormalDisabled"));
-                sb.Append(pkg.Head.ToXML("Head"));
-                sb.Append(pkg.SubHead.ToXML("SubHead"));
-                sb.Append(pkg.SubSubHead.ToXML("SubSubHead"));
-                sb.Append(pkg.SkinObject.ToXML("SkinObject"));
-                sb.Append(pkg.StandardButton.ToXML("StandardButton"));
-                sb.Append("\t</Package>\n");
+                sb.Append(pkg.ToXML());
 
                 System.Windows.Forms.TreeNode t;
                 // All skins are written before all containers. Each tag must implement IOutputML,
@@ -340,8 +321,7 @@ namespace SkinCreator
                 dt = ds.Tables["Package"];
                 pkg = new Package();
                 // Name and the three Create flags are required on a Package row; a missing column
-                // throws. SavePath is optional. StandardButton is written by SavePackage but never
-                // read back, so it keeps its default after a load.
+                // throws. SavePath is optional.
                 pkg.Name = dt.Rows[0]["Name"].ToString();
                 pkg.CreateASCX = bool.Parse(dt.Rows[0]["CreateASCX"].ToString());
                 pkg.CreateHTML = bool.Parse(dt.Rows[0]["CreateHTML"].ToString());
@@ -357,6 +337,7 @@ namespace SkinCreator
                 pkg.SubHead = LoadSectionStyle(ds, 0, "SubHead", "Package_ID");
                 pkg.SubSubHead = LoadSectionStyle(ds, 0, "SubSubHead", "Package_ID");
                 pkg.SkinObject = LoadSectionStyle(ds, 0, "SkinObject", "Package_ID");
+                pkg.StandardButton = LoadSectionStyle(ds, 0, "StandardButton", "Package_ID");
                 treeView1.Nodes[0].Tag = pkg;
             }
 
@@ -633,7 +614,7 @@ namespace SkinCreator
         private void deleteSkinToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.TreeNode t = treeView1.SelectedNode;
-            treeView1.Nodes[0].Nodes.Remove(t);
+            treeView1.Nodes[0].Nodes[0].Nodes.Remove(t);
             ShowItem(null);
         }
 
@@ -803,7 +784,7 @@ namespace SkinCreator
                 return;
             }
             string path;
-            string skinPath = di.FullName + "\\Skins\\";
+            string skinPath = Path.Combine(di.FullName, "Skins") + Path.DirectorySeparatorChar;
             System.Windows.Forms.TreeNode t;
             Skin s;
             foreach (object t1 in treeView1.Nodes[0].Nodes[0].Nodes)
@@ -824,15 +805,21 @@ namespace SkinCreator
                     CreateThrumbnail(skinPath + s.Name + ".jpg", Settings.Default.ThumbHeight, Settings.Default.ThumbWidth);
                 }
 
-                StreamWriter outf = new StreamWriter(skinPath + s.Name + ".ascx");
-                using (outf)
+                if (p1.CreateASCX)
                 {
-                    outf.Write(s.ToAscx());
+                    StreamWriter outf = new StreamWriter(skinPath + s.Name + ".ascx");
+                    using (outf)
+                    {
+                        outf.Write(s.ToAscx());
+                    }
                 }
+                // The skin as a plain HTML page, beside its control.
+                if (p1.CreateHTML)
+                    System.IO.File.WriteAllText(skinPath + s.Name + ".htm", s.ToHTML());
 
             }
 
-            path = di.FullName + "\\Containers\\";
+            path = Path.Combine(di.FullName, "Containers") + Path.DirectorySeparatorChar;
             Container c;
             foreach (object t1 in treeView1.Nodes[0].Nodes[1].Nodes)
             {
@@ -845,20 +832,23 @@ namespace SkinCreator
                     Application.DoEvents();
                     CreateThrumbnail(path + c.Name + ".jpg", Settings.Default.ThumbHeight, Settings.Default.ThumbWidth);
                 }
-                StreamWriter outf = new StreamWriter(path + c.Name + ".ascx");
-                using (outf)
+                if (p1.CreateASCX)
                 {
-                    outf.Write(c.ToAscx());
+                    StreamWriter outf = new StreamWriter(path + c.Name + ".ascx");
+                    using (outf)
+                    {
+                        outf.Write(c.ToAscx());
+                    }
                 }
             }
 
 
-            StreamWriter outf1 = new StreamWriter(di.FullName + "\\Skins\\skin.css");
+            StreamWriter outf1 = new StreamWriter(Path.Combine(di.FullName, "Skins", "skin.css"));
             using (outf1)
             {
                 outf1.Write(sbSkin.ToString());
             }
-            StreamWriter outf2 = new StreamWriter(di.FullName + "\\Containers\\container.css");
+            StreamWriter outf2 = new StreamWriter(Path.Combine(di.FullName, "Containers", "container.css"));
             using (outf2)
             {
                 outf2.Write(sbContainer.ToString());
@@ -872,20 +862,19 @@ namespace SkinCreator
 
             // Each inner zip holds only the flat contents of its folder (recurse is false). Any
             // subfolder written under Skins or Containers would be left out.
-            fz.CreateZip(di.FullName + "\\skins.zip", di.FullName + "\\Skins\\", false, "");
-            fz.CreateZip(di.FullName + "\\containers.zip", di.FullName + "\\Containers\\", false, "");
+            fz.CreateZip(Path.Combine(di.FullName, "skins.zip"), Path.Combine(di.FullName, "Skins"), false, "");
+            fz.CreateZip(Path.Combine(di.FullName, "containers.zip"), Path.Combine(di.FullName, "Containers"), false, "");
             // The outer zip is written over the save path and takes everything in the package
             // directory. skins.zip and containers.zip are passed as a file filter, so only the two
             // inner zips go into the package. This is why the file at the save path was deleted
             // first and why the inner zips are built before this call.
             fz.CreateZip(fi.FullName, di.FullName, false, "skins.zip;containers.zip");
-            System.IO.File.Delete(di.FullName + "\\skins.zip");
-            System.IO.File.Delete(di.FullName + "\\containers.zip");
-            // Both work folders are removed recursively with lowercase names. On a
-            // case-insensitive file system these match the Skins and Containers folders created
-            // above. Only the zip at the save path is left behind.
-            System.IO.Directory.Delete(di.FullName + "\\skins", true);
-            System.IO.Directory.Delete(di.FullName + "\\containers", true);
+            System.IO.File.Delete(Path.Combine(di.FullName, "skins.zip"));
+            System.IO.File.Delete(Path.Combine(di.FullName, "containers.zip"));
+            // Both work folders are removed recursively, under the names they were created with.
+            // Only the zip at the save path is left behind.
+            System.IO.Directory.Delete(Path.Combine(di.FullName, "Skins"), true);
+            System.IO.Directory.Delete(Path.Combine(di.FullName, "Containers"), true);
             MessageBox.Show("Created Skin Package!");
 
         }
@@ -970,8 +959,7 @@ namespace SkinCreator
         }
         /// <summary>
         /// The browser's client area is copied into a bitmap of the same size through GDI device
-        /// contexts. The height and width arguments are not used; the image is always scaled to a
-        /// 100 by 100 thumbnail and saved as JPEG.
+        /// contexts, then scaled to a width by height thumbnail and saved as JPEG.
         /// </summary>
         public void CreateThrumbnail(string path, int height, int width)
         {
@@ -994,7 +982,7 @@ namespace SkinCreator
             memoryGraphics.ReleaseHdc(dc2);
 
             System.Drawing.Image.GetThumbnailImageAbort myCallback = new System.Drawing.Image.GetThumbnailImageAbort(ThumbnailCallback);
-            myImage = myImage.GetThumbnailImage(100, 100, myCallback, IntPtr.Zero);
+            myImage = myImage.GetThumbnailImage(width, height, myCallback, IntPtr.Zero);
             myImage.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
 
         }

@@ -30,10 +30,11 @@ namespace SkinCreator
 					// Expects five ';'-separated fields in the order start colour, end colour,
 					// mode, height, width, the same order ConvertTo writes.
 					string[] v = s.Split(new char[] { ';' });
-					// Colours are looked up by name only, so an "R, G, B" string produced by
-					// ConvertTo does not come back as that colour.
-					return new Gradient(Color.FromName(v[0].Trim()),
-						Color.FromName(v[1].Trim()), (GradientMode)gm.ConvertFrom(v[2].Trim()), int.Parse(v[3]), int.Parse(v[4]));
+					// Colours are read with the Color converter, which takes names and the
+					// "R, G, B" strings produced by ConvertTo alike.
+					TypeConverter cc = TypeDescriptor.GetConverter(typeof(Color));
+					return new Gradient((Color)cc.ConvertFromInvariantString(v[0].Trim()),
+						(Color)cc.ConvertFromInvariantString(v[1].Trim()), (GradientMode)gm.ConvertFrom(v[2].Trim()), int.Parse(v[3]), int.Parse(v[4]));
 				}
 				catch
 				{

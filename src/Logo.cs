@@ -192,7 +192,7 @@ namespace SkinCreator
 					break;
 
 				case LogoType.DNN:
-					builder.Append(String.Concat("<div ", logoStyle, " ", divAlign, uiAlign, ">[Logo]</div>"));
+					builder.Append(String.Concat("<div ", logoStyle, " ", divAlign, uiAlign, "><dnn:LOGO runat=\"server\" id=\"dnnLOGO\" /></div>"));
 					break;
 			}
 

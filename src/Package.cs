@@ -282,8 +282,29 @@ namespace SkinCreator
         }
         public string ToXML()
         {
-
-            return "";
+            StringBuilder sb = new StringBuilder();
+            sb.Append("\t<Package>\n");
+            // Values are concatenated without XML escaping. A name or path containing markup
+            // characters produces a file that cannot be read back.
+            sb.Append("\t\t<Name>" + Name.ToString() + "</Name>\n");
+            sb.Append("\t\t<CreateASCX>" + CreateASCX.ToString() + "</CreateASCX>\n");
+            sb.Append("\t\t<CreateHTML>" + CreateHTML.ToString() + "</CreateHTML>\n");
+            sb.Append("\t\t<CreateThumbnails>" + CreateThumbnails.ToString() + "</CreateThumbnails>\n");
+            sb.Append("\t\t<SavePath>" + SavePath + "</SavePath>\n");
+            // These element names become DataSet table names on load and must stay the same as
+            // the names in LoadSkins.
+            sb.Append(Normal.ToXML("Normal"));
+            sb.Append(NormalBold.ToXML("NormalBold"));
+            sb.Append(NormalRed.ToXML("NormalRed"));
+            sb.Append(NormalTextBox.ToXML("NormalTextBox"));
+            sb.Append(NormalDisabled.ToXML("NormalDisabled"));
+            sb.Append(Head.ToXML("Head"));
+            sb.Append(SubHead.ToXML("SubHead"));
+            sb.Append(SubSubHead.ToXML("SubSubHead"));
+            sb.Append(SkinObject.ToXML("SkinObject"));
+            sb.Append(StandardButton.ToXML("StandardButton"));
+            sb.Append("\t</Package>\n");
+            return sb.ToString();
         }
 
 

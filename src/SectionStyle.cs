@@ -133,7 +133,7 @@ namespace SkinCreator
 			string strFont = "";
 			// Path of the gradient image this section writes. The CSS refers to it by file name
 			// only, so the stylesheet must sit in the same folder.
-			string strTotalFileName = path + "\\" + fileName;
+			string strTotalFileName = Path.Combine(path, fileName);
 			
 			
 			// if we are using a css class, then we don't need to do anything
@@ -178,7 +178,7 @@ namespace SkinCreator
 						{
 							// Overwrites any earlier copy. If the source file is missing, nothing
 							// is copied but the url rule is still written.
-							finfo.CopyTo(path + "\\" + finfo.Name, true);
+							finfo.CopyTo(Path.Combine(path, finfo.Name), true);
 						}
 						
 						break;
@@ -346,7 +346,7 @@ namespace SkinCreator
 
 			string strFont = "";
 			
-			string strTotalFileName = path + "\\" + fileName;
+			string strTotalFileName = Path.Combine(path, fileName);
 			
 			
 			// if we are using a css class, then we don't need to do anything
@@ -605,6 +605,8 @@ namespace SkinCreator
 			this.Gradient.StartColor = s.Gradient.StartColor;
 			this.Gradient.EndColor = s.Gradient.EndColor;
 			this.Gradient.Mode = s.Gradient.Mode;
+			this.Gradient.ImageHeight = s.Gradient.ImageHeight;
+			this.Gradient.ImageWidth = s.Gradient.ImageWidth;
 			this.BackgroundType = s.BackgroundType;
 			Image = s.Image;
 

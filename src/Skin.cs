@@ -522,13 +522,14 @@ namespace SkinCreator
 			sb.Append("<tr>\n");
 			
 			sb.Append("<td align=left valign=top nowrap>\n");
-			// The nested table for the breadcrumb and login cells is written only when at least
-			// one of them is shown, which keeps an empty table out of the row.
-			if (_showLogin || _showBreadcrumbs)
+			// The nested table for the date, breadcrumb and login cells is written only when at
+			// least one of them is shown, which keeps an empty table out of the row.
+			if (_showDate || _showLogin || _showBreadcrumbs)
 			{
 				sb.Append("<table width = 100%>\n");
 				sb.Append("<tr>\n");
 				sb.Append("<td width=100%>\n");
+				if (_showDate)			sb.Append("<dnn:CURRENTDATE runat=\"server\" id=\"dnnCURRENTDATE\" />\n");
 				sb.Append("<td align=center valign=top nowrap>\n");			
 				// The separator is written with HTML entities so the control emits a non-breaking
 				// space, a right angle quote and another non-breaking space between links.
@@ -633,10 +634,13 @@ namespace SkinCreator
 			sb.Append("<tr>\n");
 			sb.Append("<td align=left valign=top nowrap>\n");
 			
-			if (_showLogin || _showBreadcrumbs)
+			if (_showDate || _showLogin || _showBreadcrumbs)
 			{
 				sb.Append("<table width = 100%>\n");
 				sb.Append("<tr>\n");				
+				sb.Append("<td align=left valign=top nowrap>\n");
+				if (_showDate)			sb.Append("<dnn:CURRENTDATE runat=\"server\" id=\"dnnCURRENTDATE\" />\n");
+				sb.Append("</td>\n");
 				if (_showBreadcrumbs)
 				{
 					// With the date shown the breadcrumb sits centred; otherwise it is pushed to
@@ -773,7 +777,7 @@ namespace SkinCreator
 			sb.Append("</tr>\n");
 			sb.Append("<tr>\n");
 			sb.Append("<td align=left valign=top nowrap>\n");
-			// The date is included in this condition, unlike in the ASCX, so a date-only setting
+			// The date is included in this condition, as in the ASCX, so a date-only setting
 			// still produces the three-cell bar.
 			if (_showDate || _showLogin || _showBreadcrumbs)
 			{
@@ -906,7 +910,7 @@ namespace SkinCreator
 			sb.Append("\t\t<tr height=99%>\n"); 
 			// The placeholder menu cell takes its vertical alignment from MenuContainerStyle,
 			// matching the ASCX.
-			sb.Append("\t\t\t<td class='"+HTMLName+"_MenuContainer' "+MenuContainerStyle.VAlignToString(MenuContainerStyle.VerticalAlign)+">\n");
+			sb.Append("\t\t\t<td class='"+HTMLName+"_MenuContainerStyle' "+MenuContainerStyle.VAlignToString(MenuContainerStyle.VerticalAlign)+">\n");
 			sb.Append("[Menu]");
 			sb.Append("\t\t\t</td>\n");
 			sb.Append("\t\t\t<td id=ContentPane runat=server valign=top align=center>\n");
@@ -1364,14 +1368,19 @@ namespace SkinCreator
 		/// <param name="s">Skin to use as the base for the properties of this skin.</param>
 		public void Copy(Skin s)
 		{
-			// Only the page, title, footer, menu item and selected menu item styles are copied.
-			// The menu container, sub menu, icon and arrow styles, as well as the layout, name and
-			// ID, are left as they were on this instance.
+			// Every style and the layout are copied. The name and ID are left as they were on this
+			// instance.
+			this.LayoutType = s.LayoutType;
 			this.PageStyle.CopyFrom(s.PageStyle);
 			this.TitleStyle.CopyFrom(s.TitleStyle);
 			this.FooterStyle.CopyFrom(s.FooterStyle);
 			this.MenuItemStyle.CopyFrom(s.MenuItemStyle);
 			this.MenuSelectedItemStyle.CopyFrom(s.MenuSelectedItemStyle);
+			this.MenuContainerStyle.CopyFrom(s.MenuContainerStyle);
+			this.MenuSubMenuStyle.CopyFrom(s.MenuSubMenuStyle);
+			this.MenuIconStyle.CopyFrom(s.MenuIconStyle);
+			this.MenuRootArrowStyle.CopyFrom(s.MenuRootArrowStyle);
+			this.MenuArrowStyle.CopyFrom(s.MenuArrowStyle);
 
 			// The logo object itself is kept and its fields are copied one by one, so references
 			// already held to this.Logo stay valid.

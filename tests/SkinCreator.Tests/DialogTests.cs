@@ -1,0 +1,90 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SkinCreator.Tests
+{
+    public class DialogTests
+    {
+        [Fact]
+        public void PowerEditorSetsAValueOnEveryStyleOfThePackage()
+        {
+            using (Form1 form = Ui.Start())
+            {
+                Ui.Click(form, "newContainerToolStripMenuItem");
+                Ui.Select(form, Ui.Root(form).Nodes[0].Nodes[0]);
+                object[] styles = null;
+                Ui.Modal(delegate(Form editor)
+                {
+                    styles = Ui.Get<PropertyGrid>(editor, "propertyGrid1").SelectedObjects;
+                    foreach (object style in styles)
+                        TypeDescriptor.GetProperties(style)["ForeColor"].SetValue(style, Color.FromArgb(255, 128, 0));
+                    Ui.Press(editor, "OK");
+                }, () => Ui.Click(form, "powerEditorToolStripMenuItem"));
+
+                // Ten package styles, eleven of the skin with its logo, two of each container.
+                Assert.Equal(10 + 11 + 2 * 2, styles.Distinct().Count());
+                Assert.All(styles, s => Assert.IsType<SectionStyle>(s));
+                Skin skin = (Skin)Ui.Root(form).Nodes[0].Nodes[0].Tag;
+                Assert.Contains(skin.Logo.Style, styles);
+                Assert.Contains(((Container)Ui.Root(form).Nodes[1].Nodes[1].Tag).BodyStyle, styles);
+                Assert.DoesNotMatch(new Regex("(?<!-)color:(?!#FF8000)"), Ui.Html(form));
+                Assert.Contains("color:#FF8000; background-color:MidnightBlue;", Ui.Html(form));
+            }
+        }
+
+        [Fact]
+        public void FormatAllStylesOpensThePowerEditor()
+        {
+            using (Form1 form = Ui.Start())
+            {
+                string title = null;
+                Ui.Modal(delegate(Form editor)
+                {
+                    title = editor.Text;
+                    Ui.Press(editor, "OK");
+                }, () => Ui.Click(form, "formatAllStylesToolStripMenuItem"));
+                Assert.Equal("Power Editor", title);
+            }
+        }
+
+        [Fact]
+        public void AboutShowsNameAndVersionAndOkClosesIt()
+        {
+            using (Form1 form = Ui.Start())
+            {
+                Ui.Click(form, "aboutToolStripMenuItem");
+                Form about = Application.OpenForms.Cast<Form>().Single(f => f is About);
+                Assert.Equal("About Basic Skin Creator", about.Text);
+                string label = about.Controls.OfType<Label>().Single().Text;
+                Assert.Contains("Basic Skin Creator", label);
+                Assert.Contains(typeof(Form1).Assembly.GetName().Version.ToString(), label);
+                Ui.Press(about, "OK");
+                Assert.True(about.IsDisposed);
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
+        public void ClosingWithUnsavedChangesAsksFirst()
+        {
+            using (Form1 form = Ui.Start())
+            {
+                form.Close();
+                Assert.True(form.IsDisposed);
+            }
+            using (Form1 form = Ui.Start())
+            {
+                Ui.Edited(form);
+                Assert.StartsWith("You have not saved", Ui.Answer("Cancel", () => Ui.Click(form, "exitToolStripMenuItem")));
+                Assert.StartsWith("You have not saved", Ui.Answer("Cancel", () => form.Close()));
+                Assert.True(form.Visible);
+                Ui.Answer("No", () => form.Close());
+                Assert.True(form.IsDisposed);
+            }
+        }
+    }
+}

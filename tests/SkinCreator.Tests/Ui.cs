@@ -74,9 +74,11 @@ namespace SkinCreator.Tests
 
         /// <summary>
         /// Runs the action and hands the modal window it opens to onShown, which must close it.
+        /// When onShown fails, the window is cancelled and the failure rethrown.
         /// </summary>
         public static void Modal(Action<Form> onShown, Action action)
         {
+            Exception failure = null;
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += delegate
@@ -86,7 +88,15 @@ namespace SkinCreator.Tests
                     if (f.Modal && f.Visible)
                     {
                         timer.Stop();
-                        onShown(f);
+                        try
+                        {
+                            onShown(f);
+                        }
+                        catch (Exception e)
+                        {
+                            failure = e;
+                            f.DialogResult = DialogResult.Cancel;
+                        }
                         return;
                     }
                 }
@@ -101,6 +111,8 @@ namespace SkinCreator.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (failure != null)
+                throw failure;
         }
 
         /// <summary>

@@ -843,12 +843,12 @@ namespace SkinCreator
             }
 
 
-            StreamWriter outf1 = new StreamWriter(Path.Combine(di.FullName, "Skins", "skin.css"));
+            StreamWriter outf1 = new StreamWriter(skinPath + "skin.css");
             using (outf1)
             {
                 outf1.Write(sbSkin.ToString());
             }
-            StreamWriter outf2 = new StreamWriter(Path.Combine(di.FullName, "Containers", "container.css"));
+            StreamWriter outf2 = new StreamWriter(path + "container.css");
             using (outf2)
             {
                 outf2.Write(sbContainer.ToString());
@@ -862,8 +862,8 @@ namespace SkinCreator
 
             // Each inner zip holds only the flat contents of its folder (recurse is false). Any
             // subfolder written under Skins or Containers would be left out.
-            fz.CreateZip(Path.Combine(di.FullName, "skins.zip"), Path.Combine(di.FullName, "Skins"), false, "");
-            fz.CreateZip(Path.Combine(di.FullName, "containers.zip"), Path.Combine(di.FullName, "Containers"), false, "");
+            fz.CreateZip(Path.Combine(di.FullName, "skins.zip"), skinPath, false, "");
+            fz.CreateZip(Path.Combine(di.FullName, "containers.zip"), path, false, "");
             // The outer zip is written over the save path and takes everything in the package
             // directory. skins.zip and containers.zip are passed as a file filter, so only the two
             // inner zips go into the package. This is why the file at the save path was deleted
@@ -873,8 +873,8 @@ namespace SkinCreator
             System.IO.File.Delete(Path.Combine(di.FullName, "containers.zip"));
             // Both work folders are removed recursively, under the names they were created with.
             // Only the zip at the save path is left behind.
-            System.IO.Directory.Delete(Path.Combine(di.FullName, "Skins"), true);
-            System.IO.Directory.Delete(Path.Combine(di.FullName, "Containers"), true);
+            System.IO.Directory.Delete(skinPath, true);
+            System.IO.Directory.Delete(path, true);
             MessageBox.Show("Created Skin Package!");
 
         }

@@ -247,6 +247,8 @@ namespace SkinCreator
             sb.Append("\t\t\t\t\t</tr>");
             sb.Append("\t\t\t\t</table>");
             sb.Append("\t\t\t</tr>\n");
+            if (_showHRTop)
+                sb.Append("\t\t<tr><td><HR></td></tr>\n");
             sb.Append("\t\t<TR height=200>\n");
             sb.Append("\t\t\t<TD id=\"ContentPane\" runat=\"server\" align=\"center\">Content Pane</TD>\n");
             sb.Append("\t\t</TR>\n");
@@ -424,7 +426,10 @@ namespace SkinCreator
             sb.Append("\t\t\t\t<table width=100% cellpadding=0 cellspacing=0  class='" + this.HTMLName + "_TitleStyle'>\n");
             sb.Append("\t\t\t\t\t<tr>\n");
             sb.Append("\t\t\t\t\t<td><dnn:ACTIONS runat=\"server\" id=\"dnnACTIONS\" /></td>");
-            sb.Append("\t\t\t\t\t<td><dnn:ICON runat=\"server\" id=\"dnnICON\" /></td>");
+            sb.Append("\t\t\t\t\t<td>");
+            if (_showIcon)
+                sb.Append("<dnn:ICON runat=\"server\" id=\"dnnICON\" />");
+            sb.Append("</td>");
             sb.Append("\t\t\t\t\t<td nowrap width=" + width + "><dnn:TITLE runat=\"server\" id=\"dnnTITLE\" CssClass=\"Head\" /></td>");
             sb.Append("\t\t\t\t\t\t</TD>\n");
             sb.Append("\t\t\t\t\t\t<TD valign=\"middle\" nowrap>\n");
@@ -438,14 +443,16 @@ namespace SkinCreator
             sb.Append("\t\t\t\t\t</tr>");
             sb.Append("\t\t\t\t</table>");
             sb.Append("\t\t\t</tr>\n");
+            if (_showHRTop)
+                sb.Append("\t\t<tr><td><HR></td></tr>\n");
             sb.Append("\t\t<TR height=" + width + ">\n");
             sb.Append("\t\t\t<TD id=\"ContentPane\" runat=\"server\" align=\"center\"></TD>\n");
             sb.Append("\t\t</TR>\n");
             sb.Append("\t\t<TR>\n");
             sb.Append("\t\t\t<TD>\n");
-            // In the exported control, the top-rule flag controls the rule above the footer
-            // buttons.
-            if (_showHRTop)
+            // The bottom-rule flag controls the rule above the footer buttons, the same as in
+            // the preview.
+            if (_showHRBottom)
                 sb.Append("\t\t\t\t<HR>\n");
             sb.Append("\t\t\t\t\t<table cellspacing=\"0\" cellpadding=\"0\" width=" + this._bodyStyle.Width.ToString() + ">\n");
             sb.Append("\t\t\t\t\t\t<tr>\n");

@@ -183,16 +183,16 @@ namespace SkinCreator
 						// The template refers to the image by file name only, relative to
 						// SkinPath; ToCSS copies the file under that same name, so the two must
 						// stay in step. A missing file writes nothing at all.
-						builder.Append(String.Concat("<img src='<%= SkinPath %>", info.Name ,"' ", logoStyle, " ", divAlign, uiAlign, " >"));
+						builder.Append(String.Concat("<img src='<%= SkinPath %>", info.Name ,"' ", logoStyle, " ", divAlign, " ", uiAlign, " >"));
 					}
 					break;
 
 				case LogoType.Text:
-					builder.Append(String.Concat("<div ", logoStyle, " ", divAlign, uiAlign, ">", this._text, "</div>"));
+					builder.Append(String.Concat("<div ", logoStyle, " ", divAlign, " ", uiAlign, ">", this._text, "</div>"));
 					break;
 
 				case LogoType.DNN:
-					builder.Append(String.Concat("<div ", logoStyle, " ", divAlign, uiAlign, "><dnn:LOGO runat=\"server\" id=\"dnnLOGO\" /></div>"));
+					builder.Append(String.Concat("<div ", logoStyle, " ", divAlign, " ", uiAlign, "><dnn:LOGO runat=\"server\" id=\"dnnLOGO\" /></div>"));
 					break;
 			}
 
@@ -251,15 +251,15 @@ namespace SkinCreator
 				case LogoType.Image:
 					// The preview points at the file where it stands, unlike ToASCX, and writes
 					// the tag even when the file does not exist.
-					builder.Append(String.Concat("<img src='", _path ,"' ", logoStyle, " ", divAlign, uiAlign, " >"));
+					builder.Append(String.Concat("<img src='", _path ,"' ", logoStyle, " ", divAlign, " ", uiAlign, " >"));
 					break;
 
 				case LogoType.Text:
-					builder.Append(String.Concat("<div ", logoStyle, " ", divAlign, uiAlign, ">", this._text, "</div>"));
+					builder.Append(String.Concat("<div ", logoStyle, " ", divAlign, " ", uiAlign, ">", this._text, "</div>"));
 					break;
 
 				case LogoType.DNN:
-					builder.Append(String.Concat("<div ", logoStyle, " ", divAlign, uiAlign, ">[Logo]</div>"));
+					builder.Append(String.Concat("<div ", logoStyle, " ", divAlign, " ", uiAlign, ">[Logo]</div>"));
 					break;
 			}
 

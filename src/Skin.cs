@@ -516,7 +516,7 @@ namespace SkinCreator
 			// Each css class attribute on the menu control is built from the same prefix and
 			// section name as the matching rule in ToCss. A section renamed in one place must be
 			// renamed in the other.
-			sb.Append("<td class="+HTMLName+@"_MenuContainerStyle"" ><dnn:MENU menuarrowcssclass=""" + HTMLName+@"_MenuArrowStyle"" menurootarrowcssclass=""" + HTMLName+@"_MenuRootArrowStyle"" menuiconcssclass=""" + HTMLName + @"_MenuIconStyle"" submenucssclass=""" + HTMLName + @"_MenuSubMenuStyle"" menuitemselcssclass=""" + HTMLName + @"_MenuSelectedItemStyle"" menucontainercssclass=""" + HTMLName + @"_MenuContainerStyle"" menuitemcssclass=""" + HTMLName + @"_MenuItemStyle"" runat=""server"" id=""dnnMENU"" />" + "\n");
+			sb.Append("<td class=\""+HTMLName+@"_MenuContainerStyle"" ><dnn:MENU menuarrowcssclass=""" + HTMLName+@"_MenuArrowStyle"" menurootarrowcssclass=""" + HTMLName+@"_MenuRootArrowStyle"" menuiconcssclass=""" + HTMLName + @"_MenuIconStyle"" submenucssclass=""" + HTMLName + @"_MenuSubMenuStyle"" menuitemselcssclass=""" + HTMLName + @"_MenuSelectedItemStyle"" menucontainercssclass=""" + HTMLName + @"_MenuContainerStyle"" menuitemcssclass=""" + HTMLName + @"_MenuItemStyle"" runat=""server"" id=""dnnMENU"" />" + "\n");
 			sb.Append("</td>\n");
 			sb.Append("</tr>\n");
 			sb.Append("<tr>\n");

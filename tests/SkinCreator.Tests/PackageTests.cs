@@ -115,6 +115,40 @@ namespace SkinCreator.Tests
             Assert.False(File.Exists(zip));
         }
 
+        [Fact]
+        public void ControlsFollowTheLogoAlignmentMenuClassAndContainerFlags()
+        {
+            string zip = Temp.File("flags.zip");
+            using (Form1 form = Ui.Start())
+            {
+                ((Package)Ui.Root(form).Tag).SavePath = zip;
+                Container container = (Container)Ui.Root(form).Nodes[1].Nodes[0].Tag;
+                container.ShowIcon = false;
+                container.ShowHorizonalRuleBottom = false;
+                Ui.Select(form, Ui.Root(form).Nodes[0].Nodes[0]);
+                Assert.Matches("align=\\w+ valign=\\w+>My Site<", Ui.Html(form));
+                Ui.Select(form, Ui.Root(form).Nodes[1].Nodes[0]);
+                AssertRuleUnderTitle(Ui.Html(form), "Content Pane");
+                Ui.Answer("OK", () => Ui.Click(form, "createSkinToolStripMenuItem"));
+            }
+            Dictionary<string, Dictionary<string, byte[]>> package = Read(zip);
+            string skin = Text(package["skins.zip"], "Fixed Width.ascx");
+            Assert.Matches("align=\\w+ valign=\\w+>My Site<", skin);
+            Assert.Contains("<td class=\"Fixed_Width_MenuContainerStyle\" >", skin);
+            string ascx = Text(package["containers.zip"], "Container 1.ascx");
+            Assert.DoesNotContain("<dnn:ICON", ascx);
+            AssertRuleUnderTitle(ascx, "ContentPane");
+        }
+
+        /// <summary>
+        /// The markup holds one rule, and it stands above the content.
+        /// </summary>
+        private static void AssertRuleUnderTitle(string markup, string content)
+        {
+            Assert.Single(Regex.Matches(markup, "<HR>").Cast<Match>());
+            Assert.True(markup.IndexOf("<HR>") < markup.IndexOf(content));
+        }
+
         /// <summary>
         /// Every class of the markup that carries the item's prefix has a rule in the style sheet.
         /// </summary>

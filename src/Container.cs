@@ -295,7 +295,7 @@ namespace SkinCreator
 
             // Element order here is the order the settings are written: body style, title style,
             // then the flags.
-            sb.Append("\t<Container Name=\"" + name + "\">\n");
+            sb.Append("\t<Container Name=\"" + System.Security.SecurityElement.Escape(name) + "\">\n");
             sb.Append(_bodyStyle.ToXML("BodyStyle"));
             sb.Append(_titleStyle.ToXML("TitleStyle"));
             sb.Append("\t\t<ShowHelp>");

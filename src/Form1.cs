@@ -87,6 +87,7 @@ namespace SkinCreator
         /// </summary>
         private void LoadMRU()
         {
+            this.mnuMRU.Visible = this.mnuMRUSeparator.Visible = Settings.Default.MRUFiles.Count > 0;
             mnuMRU.DropDownItems.Clear();
             foreach (string sFile in Settings.Default.MRUFiles)
             {
@@ -186,6 +187,7 @@ namespace SkinCreator
                 }
                 // The name goes into the recent-files list only the first time it is saved.
                 SaveFileToMRU(saveFileDialog1.FileName);
+                LoadMRU();
                 dirty = false;
             }
         }
@@ -221,12 +223,24 @@ namespace SkinCreator
         }
 
         /// <summary>
-        /// Both folder lists are cleared before reading, so a file that fails to parse leaves an
-        /// empty tree. saveName is false when the file comes from the recent list, which is already
-        /// in the list.
+        /// Unsaved changes get the same prompt as a new package. Both folder lists are cleared
+        /// before reading, so a file that fails to parse leaves an empty tree. saveName is false
+        /// when the file comes from the recent list, which is already in the list.
         /// </summary>
         private void LoadFile(string file, bool saveName)
         {
+            if (dirty)
+            {
+                switch (MessageBox.Show("You have not saved the current changes.  Do you wish to save them now?"
+                    , "Do you want to save changes?", MessageBoxButtons.YesNoCancel))
+                {
+                    case DialogResult.Yes:
+                        SavePackage();
+                        break;
+                    case DialogResult.Cancel:
+                        return;
+                }
+            }
             treeView1.Nodes[0].Nodes[0].Nodes.Clear();
             treeView1.Nodes[0].Nodes[1].Nodes.Clear();
             DataSet ds = new DataSet();
@@ -260,6 +274,7 @@ namespace SkinCreator
             if (saveName)
                 this.SaveFileToMRU(file);
             LoadMRU();
+            dirty = false;
 
         }
 
@@ -349,7 +364,7 @@ namespace SkinCreator
             // DataSet.ReadXml names tables after elements and adds generated Skin_Id, Container_Id
             // and Package_ID columns. These link nested style rows back to their parent row, so
             // the element names written by SavePackage must match the table names read here.
-            foreach (DataRow dr in ds.Tables["Skin"].Rows)
+            foreach (DataRow dr in ds.Tables.Contains("Skin") ? ds.Tables["Skin"].Rows : new DataTable().Rows)
             {
                 // SkinID is taken from the generated row id, so it counts from zero in file order.
                 // The styles are loaded in a second pass, after every skin node exists.
@@ -422,7 +437,7 @@ namespace SkinCreator
             treeView1.Nodes[0].Nodes[0].Expand();
 
 
-            foreach (DataRow dr in ds.Tables["Container"].Rows)
+            foreach (DataRow dr in ds.Tables.Contains("Container") ? ds.Tables["Container"].Rows : new DataTable().Rows)
             {
                 intContainerID = (int)dr["Container_Id"];
                 c = new Container();
@@ -918,6 +933,8 @@ namespace SkinCreator
                 }
             }
             LoadNewPackage();
+            this.saveFileDialog1.FileName = "";
+            dirty = false;
             ShowItem(null);
         }
 
@@ -982,8 +999,13 @@ namespace SkinCreator
             memoryGraphics.ReleaseHdc(dc2);
 
             System.Drawing.Image.GetThumbnailImageAbort myCallback = new System.Drawing.Image.GetThumbnailImageAbort(ThumbnailCallback);
+            System.Drawing.Image capture = myImage;
             myImage = myImage.GetThumbnailImage(width, height, myCallback, IntPtr.Zero);
             myImage.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
+            myImage.Dispose();
+            capture.Dispose();
+            memoryGraphics.Dispose();
+            formGraphics.Dispose();
 
         }
 

@@ -111,7 +111,7 @@ namespace SkinCreator
 			if (Mode == GradientMode.Horizontal)
 				brush = new LinearGradientBrush(new Point(0, 0), new Point(width, 0), _startColor, _endColor);
 			else
-				brush = new LinearGradientBrush(new Point(0, 0), new Point(width, height), _startColor, _endColor);
+				brush = new LinearGradientBrush(new Point(0, 0), new Point(0, height), _startColor, _endColor);
 			Rectangle rect = new Rectangle(0, 0, width, height);
 			draw.FillRectangle(brush, rect);
 
@@ -120,6 +120,9 @@ namespace SkinCreator
 			// Collapses doubled backslashes in the path to single ones before saving.
 			fileName = fileName.Replace(@"\\", @"\");
 			gradient.Save(fileName, ImageFormat.Jpeg);
+			brush.Dispose();
+			draw.Dispose();
+			gradient.Dispose();
 		}
 
 		#region ToXML

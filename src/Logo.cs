@@ -177,6 +177,8 @@ namespace SkinCreator
       switch(_logoType)
       {
 				case LogoType.Image:
+					if (_path == "")
+						break;
 					info = new FileInfo(_path);
 					if (info.Exists == true) 
 					{
@@ -210,6 +212,8 @@ namespace SkinCreator
 			switch(_logoType)
 			{
 				case LogoType.Image:
+					if (_path == "")
+						break;
 					info = new FileInfo(_path);
 					if (info.Exists == true) 
 					{
@@ -271,14 +275,13 @@ namespace SkinCreator
 			StringBuilder builder = new StringBuilder();
 			
 			// Tab indentation nests this block two levels inside the enclosing settings document.
-			// Values go in as they are, so Text or Path containing markup characters reaches the
-			// XML unescaped.
+			// Text and Path are escaped, so markup characters in them read back as they were.
 			builder.Append("\t\t<Logo>\n");
 			builder.Append("\t\t\t<Type>" + LogoTypeToString(_logoType) + "</Type>\n");
-			builder.Append("\t\t\t<Path>" + _path + "</Path>\n");
+			builder.Append("\t\t\t<Path>" + System.Security.SecurityElement.Escape(_path) + "</Path>\n");
 			builder.Append("\t\t\t<Top>" + _top + "</Top>\n");
 			builder.Append("\t\t\t<Left>" + _left + "</Left>\n");
-			builder.Append("\t\t\t<Text>" + _text + "</Text>\n");
+			builder.Append("\t\t\t<Text>" + System.Security.SecurityElement.Escape(_text) + "</Text>\n");
 			builder.Append("\t\t\t<LogoPosition>" + LogoPositionToString(_logoPosition) + "</LogoPosition>\n");
 			builder.Append("\t\t\t" + this._style.ToXML("LogoStyle"));
 			builder.Append("\t\t</Logo>\n");

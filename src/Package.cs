@@ -284,13 +284,12 @@ namespace SkinCreator
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("\t<Package>\n");
-            // Values are concatenated without XML escaping. A name or path containing markup
-            // characters produces a file that cannot be read back.
-            sb.Append("\t\t<Name>" + Name.ToString() + "</Name>\n");
+            // Name and path are escaped, so markup characters in them read back as they were.
+            sb.Append("\t\t<Name>" + System.Security.SecurityElement.Escape(Name) + "</Name>\n");
             sb.Append("\t\t<CreateASCX>" + CreateASCX.ToString() + "</CreateASCX>\n");
             sb.Append("\t\t<CreateHTML>" + CreateHTML.ToString() + "</CreateHTML>\n");
             sb.Append("\t\t<CreateThumbnails>" + CreateThumbnails.ToString() + "</CreateThumbnails>\n");
-            sb.Append("\t\t<SavePath>" + SavePath + "</SavePath>\n");
+            sb.Append("\t\t<SavePath>" + System.Security.SecurityElement.Escape(SavePath) + "</SavePath>\n");
             // These element names become DataSet table names on load and must stay the same as
             // the names in LoadSkins.
             sb.Append(Normal.ToXML("Normal"));

@@ -174,10 +174,10 @@ namespace SkinCreator
 						}
 						
 						FileInfo finfo = new FileInfo(_image);
-						if (finfo.Exists) 
+						if (finfo.Exists && finfo.FullName != Path.GetFullPath(Path.Combine(path, finfo.Name))) 
 						{
-							// Overwrites any earlier copy. If the source file is missing, nothing
-							// is copied but the url rule is still written.
+							// Overwrites any earlier copy. If the source file is missing, or already
+							// stands in the folder, nothing is copied but the url rule is still written.
 							finfo.CopyTo(Path.Combine(path, finfo.Name), true);
 						}
 						
@@ -538,14 +538,14 @@ namespace SkinCreator
 					sb.Append("\t\t\t<" + key + ">\n");
 					foreach (string s in (string[])bag[key] ) 
 					{
-						sb.Append("\t\t\t\t<name>" + s +  "</name>\n");
+						sb.Append("\t\t\t\t<name>" + System.Security.SecurityElement.Escape(s) +  "</name>\n");
 					}
 					sb.Append("\t\t\t</" + key + ">\n");
 
 				}
 				else
 				{
-					sb.Append("\t\t\t<" + key + ">" + bag[key] +  "</" + key + ">\n");
+					sb.Append("\t\t\t<" + key + ">" + System.Security.SecurityElement.Escape(Convert.ToString(bag[key])) +  "</" + key + ">\n");
 				}
 			}
 
@@ -559,7 +559,7 @@ namespace SkinCreator
 			sb.Append("\t\t\t</Gradient>\n");
 
 			sb.Append("\t\t\t<BackgroundType>" + _backgroundType.ToString() + "</BackgroundType>\n");
-			sb.Append("\t\t\t<Image>" + _image + "</Image>\n");
+			sb.Append("\t\t\t<Image>" + System.Security.SecurityElement.Escape(_image) + "</Image>\n");
 
 
 			sb.Append("\t\t</" + sectionName + ">\n");

@@ -1254,7 +1254,7 @@ namespace SkinCreator
 			if (_name != "")
 				strName = _name;
 
-			sb.Append("\t<Skin Name=\"" + strName + "\">\n");
+			sb.Append("\t<Skin Name=\"" + System.Security.SecurityElement.Escape(strName) + "\">\n");
 
 			sb.Append(_pageStyle.ToXML("PageStyle"));
 			sb.Append(_titleStyle.ToXML("TitleStyle"));

@@ -1,6 +1,8 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -79,6 +81,10 @@ namespace SkinCreator.Tests
             using (Form1 form = Ui.Start())
             {
                 Ui.Edited(form);
+                // The cut key in an editor tab is the text box's, not a way out.
+                RichTextBox html = Ui.Get<RichTextBox>(form, "txtHTML");
+                MethodInfo processKey = typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Null(Ui.Answer("Cancel", () => processKey.Invoke(html, new object[] { Message.Create(html.Handle, 0x100, (IntPtr)Keys.X, IntPtr.Zero), Keys.Control | Keys.X })));
                 Assert.StartsWith("You have not saved", Ui.Answer("Cancel", () => Ui.Click(form, "exitToolStripMenuItem")));
                 Assert.StartsWith("You have not saved", Ui.Answer("Cancel", () => form.Close()));
                 Assert.True(form.Visible);

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,6 +23,28 @@ namespace SkinCreator.Tests
                 Assert.Equal("Blue Sky", node.Text);
                 Assert.Contains("color:Red;", Ui.Html(form));
                 Assert.Contains("<Skin Name=\"Blue Sky\">", Ui.Xml(form));
+            }
+        }
+
+        [Fact]
+        public void PreviewKeepsABackgroundImageThatLiesInTheWorkingFolder()
+        {
+            string tile = Path.GetFullPath("tile.png");
+            new Bitmap(2, 2).Save(tile);
+            try
+            {
+                using (Form1 form = Ui.Start())
+                {
+                    Package pkg = (Package)Ui.Root(form).Tag;
+                    pkg.Normal.BackgroundType = BackgroundType.Image;
+                    pkg.Normal.Image = tile;
+                    Ui.Select(form, Ui.Root(form).Nodes[0].Nodes[0]);
+                    Assert.Contains("background-image:url('tile.png');", Ui.Html(form));
+                }
+            }
+            finally
+            {
+                File.Delete(tile);
             }
         }
 

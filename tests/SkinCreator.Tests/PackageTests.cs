@@ -26,6 +26,7 @@ namespace SkinCreator.Tests
                     ((Package)Ui.Root(form).Tag).SavePath = zip;
                     Skin skin = (Skin)Ui.Root(form).Nodes[0].Nodes[0].Tag;
                     skin.TitleStyle.BackgroundType = BackgroundType.Gradient;
+                    skin.TitleStyle.Gradient = new Gradient(Color.Black, Color.White, GradientMode.Vertical, 40, 40);
                     skin.Logo.LogoType = LogoType.Image;
                     skin.Logo.Path = logo;
                     Assert.Equal("Created Skin Package!", Ui.Answer("OK", () => Ui.Click(form, "createSkinToolStripMenuItem")));
@@ -38,6 +39,12 @@ namespace SkinCreator.Tests
                 Assert.Equal(new[] { "Container 1.ascx", "Container 1.jpg", "container.css" }, package["containers.zip"].Keys.OrderBy(k => k));
                 using (Bitmap thumbnail = new Bitmap(new MemoryStream(package["skins.zip"]["Fixed Width.jpg"])))
                     Assert.Equal(new Size(120, 90), thumbnail.Size);
+                // A vertical gradient is even across each row and runs from top to bottom.
+                using (Bitmap gradient = new Bitmap(new MemoryStream(package["skins.zip"]["Fixed_Width_TitleStyle.jpg"])))
+                {
+                    Assert.InRange(gradient.GetPixel(0, 20).R - gradient.GetPixel(39, 20).R, -20, 20);
+                    Assert.InRange(gradient.GetPixel(20, 39).R - gradient.GetPixel(20, 0).R, 150, 255);
+                }
                 AssertStyled(package["skins.zip"], "Fixed Width.ascx", "skin.css", "Fixed_Width_");
                 AssertStyled(package["containers.zip"], "Container 1.ascx", "container.css", "Container_1_");
             }
@@ -125,6 +132,8 @@ namespace SkinCreator.Tests
                 Container container = (Container)Ui.Root(form).Nodes[1].Nodes[0].Tag;
                 container.ShowIcon = false;
                 container.ShowHorizonalRuleBottom = false;
+                Ui.Click(form, "newSkinToolStripMenuItem");
+                ((Skin)Ui.Root(form).Nodes[0].Nodes[1].Tag).Logo.LogoType = LogoType.Image;
                 Ui.Select(form, Ui.Root(form).Nodes[0].Nodes[0]);
                 Assert.Matches("align=\\w+ valign=\\w+>My Site<", Ui.Html(form));
                 Ui.Select(form, Ui.Root(form).Nodes[1].Nodes[0]);
@@ -135,6 +144,8 @@ namespace SkinCreator.Tests
             string skin = Text(package["skins.zip"], "Fixed Width.ascx");
             Assert.Matches("align=\\w+ valign=\\w+>My Site<", skin);
             Assert.Contains("<td class=\"Fixed_Width_MenuContainerStyle\" >", skin);
+            // An image logo with no file chosen yet places no image.
+            Assert.DoesNotContain("<img", Text(package["skins.zip"], "Skin 2.ascx"));
             string ascx = Text(package["containers.zip"], "Container 1.ascx");
             Assert.DoesNotContain("<dnn:ICON", ascx);
             AssertRuleUnderTitle(ascx, "ContentPane");

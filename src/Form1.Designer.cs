@@ -75,7 +75,7 @@ namespace SkinCreator
             this.mnuMRUSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.createSkinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createPackageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.powerEditorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.openToolStripButton = new System.Windows.Forms.ToolStripButton();
@@ -445,18 +445,18 @@ namespace SkinCreator
             // toolsToolStripMenuItem
             // 
             this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.createSkinToolStripMenuItem,
+            this.createPackageToolStripMenuItem,
             this.powerEditorToolStripMenuItem});
             this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
             this.toolsToolStripMenuItem.Size = new System.Drawing.Size(48, 20);
             this.toolsToolStripMenuItem.Text = "Tools";
             // 
-            // createSkinToolStripMenuItem
+            // createPackageToolStripMenuItem
             // 
-            this.createSkinToolStripMenuItem.Name = "createSkinToolStripMenuItem";
-            this.createSkinToolStripMenuItem.Size = new System.Drawing.Size(155, 22);
-            this.createSkinToolStripMenuItem.Text = "Create Package";
-            this.createSkinToolStripMenuItem.Click += new System.EventHandler(this.createSkinToolStripMenuItem_Click);
+            this.createPackageToolStripMenuItem.Name = "createPackageToolStripMenuItem";
+            this.createPackageToolStripMenuItem.Size = new System.Drawing.Size(155, 22);
+            this.createPackageToolStripMenuItem.Text = "Create Package";
+            this.createPackageToolStripMenuItem.Click += new System.EventHandler(this.createPackageToolStripMenuItem_Click);
             // 
             // powerEditorToolStripMenuItem
             // 
@@ -708,7 +708,7 @@ namespace SkinCreator
         private TabPage tabPage3;
         private RichTextBox txtXML;
         private ToolStripMenuItem toolsToolStripMenuItem;
-        private ToolStripMenuItem createSkinToolStripMenuItem;
+        private ToolStripMenuItem createPackageToolStripMenuItem;
         private FolderBrowserDialog folderBrowserDialog1;
         private SaveFileDialog saveFileDialog1;
         private ToolStripMenuItem saveToolStripMenuItem;

@@ -395,7 +395,7 @@ namespace SkinCreator
                 skn.SkinID = intSkin_ID;
             }
             Skin s;
-            System.Data.DataTable foo;
+            System.Data.DataTable logoTable;
             int intContainerID;
             Container c, c1;
             foreach (object t in treeView1.Nodes[0].Nodes[0].Nodes)
@@ -416,22 +416,22 @@ namespace SkinCreator
                 // id and logo id to be equal, as they are when each skin has exactly one logo row
                 // in the same order.
                 s.Logo.Style = LoadSectionStyle(ds, s.SkinID, "LogoStyle", "Logo_Id");
-                foo = ds.Tables["Logo"];
+                logoTable = ds.Tables["Logo"];
                 // Logo rows are looked up by position, with the skin's SkinID used as the row
                 // index. This relies on the Logo table holding one row per skin in Skin_Id order,
                 // starting at zero.
                 if (ds.Tables["Logo"].Columns.Contains("Path"))
-                    s.Logo.Path = foo.Rows[s.SkinID]["Path"].ToString();
+                    s.Logo.Path = logoTable.Rows[s.SkinID]["Path"].ToString();
                 if (ds.Tables["Logo"].Columns.Contains("LogoPosition"))
-                    s.Logo.LogoPosition = s.Logo.StringToLogoPosition(foo.Rows[s.SkinID]["LogoPosition"].ToString());
+                    s.Logo.LogoPosition = s.Logo.StringToLogoPosition(logoTable.Rows[s.SkinID]["LogoPosition"].ToString());
                 if (ds.Tables["Logo"].Columns.Contains("Left"))
-                    s.Logo.Left = int.Parse(foo.Rows[s.SkinID]["Left"].ToString());
+                    s.Logo.Left = int.Parse(logoTable.Rows[s.SkinID]["Left"].ToString());
                 if (ds.Tables["Logo"].Columns.Contains("Type"))
-                    s.Logo.LogoType = s.Logo.StringToLogoType(foo.Rows[s.SkinID]["Type"].ToString());
+                    s.Logo.LogoType = s.Logo.StringToLogoType(logoTable.Rows[s.SkinID]["Type"].ToString());
                 if (ds.Tables["Logo"].Columns.Contains("Text"))
-                    s.Logo.Text = foo.Rows[s.SkinID]["Text"].ToString();
+                    s.Logo.Text = logoTable.Rows[s.SkinID]["Text"].ToString();
                 if (ds.Tables["Logo"].Columns.Contains("Top"))
-                    s.Logo.Top = int.Parse(foo.Rows[s.SkinID]["Top"].ToString());
+                    s.Logo.Top = int.Parse(logoTable.Rows[s.SkinID]["Top"].ToString());
 
             }
             treeView1.Nodes[0].Nodes[0].Expand();
@@ -640,19 +640,19 @@ namespace SkinCreator
 
         private void CreateSkin()
         {
-            Skin cnt = new Skin();
+            Skin skin = new Skin();
             // The default name counts existing nodes plus one, so after a deletion a new name can
             // repeat an old one.
             int i = treeView1.Nodes[0].Nodes[0].Nodes.Count + 1;
             string name = "Skin " + i.ToString();
-            cnt.Name = name;
+            skin.Name = name;
             System.Windows.Forms.TreeNode t = new System.Windows.Forms.TreeNode(name);
             t.ContextMenuStrip = menuSkin;
-            t.Tag = cnt;
+            t.Tag = skin;
             treeView1.Nodes[0].Nodes[0].Nodes.Add(t);
             // The new node is always the last child, so it is the one selected.
             treeView1.SelectedNode = treeView1.Nodes[0].Nodes[0].Nodes[treeView1.Nodes[0].Nodes[0].Nodes.Count - 1];
-            ShowItem(cnt);
+            ShowItem(skin);
         }
 
         private void newSkinToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -694,7 +694,6 @@ namespace SkinCreator
                 s.Name = name;
 
                 System.Windows.Forms.TreeNode t = new System.Windows.Forms.TreeNode(name);
-                t.Tag = 0;
                 t.ContextMenuStrip = menuSkin;
                 t.Tag = s;
                 treeView1.Nodes[0].Nodes[0].Nodes.Add(t);
@@ -743,7 +742,7 @@ namespace SkinCreator
             this.txtHTML.Text = "";
         }
 
-        private void createSkinToolStripMenuItem_Click(object sender, System.EventArgs e)
+        private void createPackageToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             CreatePackage();
         }
@@ -757,15 +756,15 @@ namespace SkinCreator
             // rules. container.css gets only container rules.
             sbSkin.Append(GetDNNStyles());
             System.IO.DirectoryInfo di = null;
-            Package p1 = (Package)treeView1.Nodes[0].Tag;
+            Package pkg = (Package)treeView1.Nodes[0].Tag;
             // An empty SavePath makes the build ask for a zip location. The chosen path is kept on
             // the package and the project is marked dirty, so the path is saved with the project.
             // Cancelling the dialog ends the build before any file is touched.
-            if (p1.SavePath == "")
+            if (pkg.SavePath == "")
             {
                 if (saveFileDialog2.ShowDialog() == DialogResult.OK)
                 {
-                    p1.SavePath = saveFileDialog2.FileName;
+                    pkg.SavePath = saveFileDialog2.FileName;
                     dirty = true;
                 }
                 else
@@ -776,7 +775,7 @@ namespace SkinCreator
             // The package directory is the folder that holds the chosen zip. The Skins and
             // Containers work folders, the inner zips and the final zip are all created in that
             // folder.
-            System.IO.FileInfo fi = new System.IO.FileInfo(p1.SavePath);
+            System.IO.FileInfo fi = new System.IO.FileInfo(pkg.SavePath);
 
             // An old package at the same path is removed before anything is written. If it stayed,
             // the outer zip would be built over it, and its filter could pick up stale content.
@@ -798,7 +797,7 @@ namespace SkinCreator
                 MessageBox.Show("Could not clear Package directory.  Please close all files in the directory and try again.", "Could not Delete or Create Directory");
                 return;
             }
-            string path;
+            string containerPath;
             string skinPath = Path.Combine(di.FullName, "Skins") + Path.DirectorySeparatorChar;
             System.Windows.Forms.TreeNode t;
             Skin s;
@@ -811,16 +810,16 @@ namespace SkinCreator
                 // A thumbnail is a capture of the live preview. Before capturing, the item must be
                 // rendered into the browser and pending messages must be processed. Without
                 // DoEvents, the capture would show whatever was displayed before.
-                if (p1.CreateThumbnails)
+                if (pkg.CreateThumbnails)
                 {
                     ShowItem(s);
                     Application.DoEvents();
                     // Each skin's thumbnail, control and style entries are all named from the
                     // skin's Name. Two skins with the same name overwrite each other's files.
-                    CreateThrumbnail(skinPath + s.Name + ".jpg", Settings.Default.ThumbHeight, Settings.Default.ThumbWidth);
+                    CreateThumbnail(skinPath + s.Name + ".jpg", Settings.Default.ThumbHeight, Settings.Default.ThumbWidth);
                 }
 
-                if (p1.CreateASCX)
+                if (pkg.CreateASCX)
                 {
                     StreamWriter outf = new StreamWriter(skinPath + s.Name + ".ascx");
                     using (outf)
@@ -829,27 +828,27 @@ namespace SkinCreator
                     }
                 }
                 // The skin as a plain HTML page, beside its control.
-                if (p1.CreateHTML)
+                if (pkg.CreateHTML)
                     System.IO.File.WriteAllText(skinPath + s.Name + ".htm", s.ToHTML());
 
             }
 
-            path = Path.Combine(di.FullName, "Containers") + Path.DirectorySeparatorChar;
+            containerPath = Path.Combine(di.FullName, "Containers") + Path.DirectorySeparatorChar;
             Container c;
             foreach (object t1 in treeView1.Nodes[0].Nodes[1].Nodes)
             {
                 t = (System.Windows.Forms.TreeNode)t1;
                 c = (Container)t.Tag;
-                sbContainer.Append(c.ToCss(path));
-                if (p1.CreateThumbnails)
+                sbContainer.Append(c.ToCss(containerPath));
+                if (pkg.CreateThumbnails)
                 {
                     ShowItem(c);
                     Application.DoEvents();
-                    CreateThrumbnail(path + c.Name + ".jpg", Settings.Default.ThumbHeight, Settings.Default.ThumbWidth);
+                    CreateThumbnail(containerPath + c.Name + ".jpg", Settings.Default.ThumbHeight, Settings.Default.ThumbWidth);
                 }
-                if (p1.CreateASCX)
+                if (pkg.CreateASCX)
                 {
-                    StreamWriter outf = new StreamWriter(path + c.Name + ".ascx");
+                    StreamWriter outf = new StreamWriter(containerPath + c.Name + ".ascx");
                     using (outf)
                     {
                         outf.Write(c.ToAscx());
@@ -863,22 +862,17 @@ namespace SkinCreator
             {
                 outf1.Write(sbSkin.ToString());
             }
-            StreamWriter outf2 = new StreamWriter(path + "container.css");
+            StreamWriter outf2 = new StreamWriter(containerPath + "container.css");
             using (outf2)
             {
                 outf2.Write(sbContainer.ToString());
             }
 
             FastZip fz = new FastZip();
-            Package pkg = (Package)treeView1.Nodes[0].Tag;
-            string name = "Package";
-            if (pkg.Name != "")
-                name = pkg.Name;
-
             // Each inner zip holds only the flat contents of its folder (recurse is false). Any
             // subfolder written under Skins or Containers would be left out.
             fz.CreateZip(Path.Combine(di.FullName, "skins.zip"), skinPath, false, "");
-            fz.CreateZip(Path.Combine(di.FullName, "containers.zip"), path, false, "");
+            fz.CreateZip(Path.Combine(di.FullName, "containers.zip"), containerPath, false, "");
             // The outer zip is written over the save path and takes everything in the package
             // directory. skins.zip and containers.zip are passed as a file filter, so only the two
             // inner zips go into the package. This is why the file at the save path was deleted
@@ -889,7 +883,7 @@ namespace SkinCreator
             // Both work folders are removed recursively, under the names they were created with.
             // Only the zip at the save path is left behind.
             System.IO.Directory.Delete(skinPath, true);
-            System.IO.Directory.Delete(path, true);
+            System.IO.Directory.Delete(containerPath, true);
             MessageBox.Show("Created Skin Package!");
 
         }
@@ -978,7 +972,7 @@ namespace SkinCreator
         /// The browser's client area is copied into a bitmap of the same size through GDI device
         /// contexts, then scaled to a width by height thumbnail and saved as JPEG.
         /// </summary>
-        public void CreateThrumbnail(string path, int height, int width)
+        public void CreateThumbnail(string path, int height, int width)
         {
             System.Drawing.Graphics formGraphics = web.CreateGraphics();
 

@@ -29,7 +29,7 @@ namespace SkinCreator.Tests
                     skin.TitleStyle.Gradient = new Gradient(Color.Black, Color.White, GradientMode.Vertical, 40, 40);
                     skin.Logo.LogoType = LogoType.Image;
                     skin.Logo.Path = logo;
-                    Assert.Equal("Created Skin Package!", Ui.Answer("OK", () => Ui.Click(form, "createSkinToolStripMenuItem")));
+                    Assert.Equal("Created Skin Package!", Ui.Answer("OK", () => Ui.Click(form, "createPackageToolStripMenuItem")));
                 }
                 Assert.Equal(new[] { zip }, Directory.GetFileSystemEntries(Path.GetDirectoryName(zip)));
                 Dictionary<string, Dictionary<string, byte[]>> package = Read(zip);
@@ -69,7 +69,7 @@ namespace SkinCreator.Tests
                 dateOnly.Logo.LogoType = LogoType.DNN;
                 dateOnly.ShowLogin = false;
                 dateOnly.ShowBreadcrumbs = false;
-                Ui.Answer("OK", () => Ui.Click(form, "createSkinToolStripMenuItem"));
+                Ui.Answer("OK", () => Ui.Click(form, "createPackageToolStripMenuItem"));
             }
             Dictionary<string, byte[]> skins = Read(zip)["skins.zip"];
             foreach (string name in new[] { "Fixed Width.ascx", "Skin 2.ascx" })
@@ -100,7 +100,7 @@ namespace SkinCreator.Tests
             using (Form1 form = Ui.Start())
             {
                 Ui.ChooseFile(project, "Open", () => Ui.Click(form, "openToolStripMenuItem"));
-                Ui.Answer("OK", () => Ui.Click(form, "createSkinToolStripMenuItem"));
+                Ui.Answer("OK", () => Ui.Click(form, "createPackageToolStripMenuItem"));
             }
             Dictionary<string, Dictionary<string, byte[]>> package = Read(zip);
             Assert.Equal(new[] { "Fixed Width.htm", "Fixed Width.jpg", "Skin 2.htm", "Skin 2.jpg", "skin.css" }, package["skins.zip"].Keys.OrderBy(k => k));
@@ -117,7 +117,7 @@ namespace SkinCreator.Tests
             using (Form1 form = Ui.Start())
             {
                 ((Package)Ui.Root(form).Tag).SavePath = zip;
-                Assert.StartsWith("Could not clear Package directory.", Ui.Answer("OK", () => Ui.Click(form, "createSkinToolStripMenuItem")));
+                Assert.StartsWith("Could not clear Package directory.", Ui.Answer("OK", () => Ui.Click(form, "createPackageToolStripMenuItem")));
             }
             Assert.False(File.Exists(zip));
         }
@@ -138,7 +138,7 @@ namespace SkinCreator.Tests
                 Assert.Matches("align=\\w+ valign=\\w+>My Site<", Ui.Html(form));
                 Ui.Select(form, Ui.Root(form).Nodes[1].Nodes[0]);
                 AssertRuleUnderTitle(Ui.Html(form), "Content Pane");
-                Ui.Answer("OK", () => Ui.Click(form, "createSkinToolStripMenuItem"));
+                Ui.Answer("OK", () => Ui.Click(form, "createPackageToolStripMenuItem"));
             }
             Dictionary<string, Dictionary<string, byte[]>> package = Read(zip);
             string skin = Text(package["skins.zip"], "Fixed Width.ascx");

@@ -351,9 +351,9 @@ namespace SkinCreator
 			return LogoType.Text;
 		}
 	
-		private string LogoTypeToString(LogoType _logoType)
+		private string LogoTypeToString(LogoType logoType)
 		{
-			switch(_logoType)
+			switch(logoType)
 			{
 				case LogoType.Text:
 					return "Text";

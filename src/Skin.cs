@@ -34,7 +34,7 @@ namespace SkinCreator
 		SectionStyle _menuSubMenuStyle	= new SectionStyle();
 		SectionStyle _menuIconStyle		= new SectionStyle();
 		SectionStyle _menuRootArrowStyle = new SectionStyle(); 
-		SectionStyle _menuMenuArrowStyle = new SectionStyle();
+		SectionStyle _menuArrowStyle = new SectionStyle();
 
 		bool _showSearch				= true;
 		bool _showDate					= true;
@@ -444,11 +444,11 @@ namespace SkinCreator
 		{
 			get
 			{
-				return _menuMenuArrowStyle;
+				return _menuArrowStyle;
 			}
 			set
 			{
-				_menuMenuArrowStyle = value;
+				_menuArrowStyle = value;
 			}
 		}
 
@@ -1266,9 +1266,7 @@ namespace SkinCreator
 			sb.Append(_menuSubMenuStyle.ToXML("MenuSubMenuStyle"));
 			sb.Append(_menuIconStyle.ToXML("MenuIconStyle"));
 			sb.Append(_menuRootArrowStyle.ToXML("MenuRootArrowStyle"));
-			// The element is named MenuArrowStyle after the property, even though the field is
-			// _menuMenuArrowStyle.
-			sb.Append(_menuMenuArrowStyle.ToXML("MenuArrowStyle"));
+			sb.Append(_menuArrowStyle.ToXML("MenuArrowStyle"));
 			sb.Append(_footerStyle.ToXML("FooterStyle"));
 			sb.Append(_logo.ToXML());
 
